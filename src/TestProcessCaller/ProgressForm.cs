@@ -2282,7 +2282,6 @@ namespace TestProcessCaller
         {
             if ((plainuri.Text.Contains("http://") || (plainuri.Text.Contains("<object"))))
             {
-                new MethodInvoker(verkrijg_api).BeginInvoke(null, null);
 
                 if (Settings.Default.oudeformat > 0 && Settings.Default.oudeformat < 10)
                 {
@@ -2297,6 +2296,7 @@ namespace TestProcessCaller
                 s = "";
                 stap1_beschrijving.Text = "Bezig met verwerken...";
                 stap1_wait.Visible = true;
+                new MethodInvoker(verkrijg_api).BeginInvoke(null, null);
             }
             else
             {
@@ -3446,7 +3446,7 @@ namespace TestProcessCaller
 
         private void veelgesteldeVragenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            currenttab = TabControl1.SelectedTab.ToString();
+            currenttab = TabControl1.SelectedTab.Name;
             TabControl1.SelectedTab = TabControl1.TabPages["faqtab"];
             backbutton.Visible = false;
         }
