@@ -56,7 +56,10 @@ namespace TestProcessCaller
         {
             lock (this)
             {
-                cancelled = true;
+                if (process == null || !process.HasExited)
+                {
+                    cancelled = true;
+                }
                 if (process != null && !process.HasExited)
                 {
                     process.Kill();
@@ -65,7 +68,8 @@ namespace TestProcessCaller
         }
 
         /// <summary>
-        /// Blocks until the program is gone; true when it ran. Called from another thread than the
+        /// Blocks until the program is gone; true when it ended by itself, false when Cancel stopped
+        /// it or it could not start. Called from another thread than the
         /// form's, it also waits until the form has handled every line and event of the program.
         /// </summary>
         public bool WaitUntilDone()
@@ -78,7 +82,7 @@ namespace TestProcessCaller
             {
                 isi.Invoke((ThreadStart)delegate { }, null);
             }
-            return started;
+            return started && !cancelled;
         }
 
         private void Run()

@@ -3673,7 +3673,7 @@ namespace TestProcessCaller
 
         public void actieuitvoeren(string actie)
         {
-            if (labelQueStatus.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 this.BeginInvoke((MethodInvoker)delegate()
                 {

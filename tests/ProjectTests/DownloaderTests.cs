@@ -278,5 +278,59 @@ namespace ProjectTests
             Assert.StartsWith("GemistDownloader afsluiten", prompt());
             Assert.True(closing.Cancel);
         }
+        private ListView QueueTwo()
+        {
+            ListView quelijst = Control<ListView>("quelijst");
+            TabControl tabs = Control<TabControl>("TabControl1");
+            foreach (string file in new[] { "een.wmv", "twee.wmv" })
+            {
+                Assert.Equal("Video gevonden:", Lookup(UgPage));
+                ComboBox filetype = Control<ComboBox>("filetype");
+                filetype.SelectedIndex = filetype.Items.Cast<string>().ToList().FindIndex(t => t.Contains("WMV"));
+                Control<TextBox>("filepath").Text = Path.Combine(output, file);
+                Ui.Click(form, "button4_Click");
+                Ui.Click(form, "backbutton_Click");
+                Assert.True(Ui.Pump(() => tabs.SelectedTab.Name == "picker"));
+            }
+            Ui.Click(form, "picker_multi_Click");
+            Ui.Click(form, "multitab_Enter");
+            Assert.Equal(2, quelijst.Items.Count);
+            return quelijst;
+        }
+
+        [Fact]
+        public void DownloadListDownloadsEachItemThenDoesTheChosenAction()
+        {
+            ListView quelijst = QueueTwo();
+            Assert.Equal("niets doen", Control<ComboBox>("lijstNaQue").Text);
+            Ui.Click(form, "queStart_Click");
+            Label status = Control<Label>("labelQueStatus");
+            Assert.True(Ui.Pump(() => status.Text.StartsWith("Downloads voltooid!"), 60000));
+            Assert.Equal("Voltooid", quelijst.Items[0].SubItems[4].Text);
+            Assert.Equal("Voltooid", quelijst.Items[1].SubItems[4].Text);
+            Assert.True(new FileInfo(Path.Combine(output, "twee.wmv")).Length > 10000);
+            Assert.Equal("100%", Control<Label>("labelQueVoortgangProcent").Text);
+        }
+
+        [Fact]
+        public void DownloadListRemovesAnItemEmptiesAndCancels()
+        {
+            ListView quelijst = QueueTwo();
+            quelijst.Items[0].Selected = true;
+            Ui.Click(form, "buttonVerwijderitem_Click");
+            Assert.Equal(1, quelijst.Items.Count);
+            Assert.Equal("1", Control<Label>("labelAantaldownloads").Text);
+
+            Ui.Click(form, "queStart_Click");
+            Assert.True(Ui.Pump(() => Control<ProcessCaller>("processCaller") != null));
+            Ui.Click(form, "quAnnuleer_Click");
+            Ui.Pump(1000);
+            Assert.Equal("Geannuleerd", quelijst.Items[0].SubItems[4].Text);
+            Assert.StartsWith("Downloads geannuleerd.", Control<Label>("labelQueStatus").Text);
+
+            Ui.Click(form, "buttonVerwijderlijst_Click");
+            Assert.Empty(quelijst.Items);
+            Assert.False(Control<Button>("queStart").Visible);
+        }
     }
 }
