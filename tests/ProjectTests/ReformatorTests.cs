@@ -1,5 +1,5 @@
 using System;
-using System.Collections;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -189,6 +189,20 @@ namespace ProjectTests
             manager.Dispose();
             manager = Open();
             Assert.Equal("{nieuw}", ((X_REG_CLS)manager.xregs[0]).getName());
+        }
+        [Fact]
+        public void HelpAndContactOpenTheirPagesInTheHelpViewer()
+        {
+            string dir = Ui.TempDir();
+            string viewer = Path.Combine(dir, "viewer");
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" >> \"" + Path.Combine(dir, "opened") + "\"\n");
+            Process.Start("chmod", "+x \"" + viewer + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            Ui.Click(manager, "helpToolStripMenuItem_Click");
+            Ui.Click(manager, "coderToolStripMenuItem_Click");
+            Assert.True(Ui.Pump(() => File.Exists(Path.Combine(dir, "opened")) && File.ReadAllLines(Path.Combine(dir, "opened")).Length == 2, 5000));
+            Assert.Contains("http://www.tools.example/project/reformator", File.ReadAllLines(Path.Combine(dir, "opened")));
+            Assert.Contains("http://www.tools.example/contact", File.ReadAllLines(Path.Combine(dir, "opened")));
         }
     }
 }
