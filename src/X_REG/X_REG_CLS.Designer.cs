@@ -3,13 +3,13 @@ namespace X_REG
     partial class X_REG_CLS
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripLabel lblSrcType;
-        private System.Windows.Forms.ToolStripComboBox cbSrcType;
-        private System.Windows.Forms.ToolStripLabel lblUrl;
-        private System.Windows.Forms.ToolStripTextBox txtUrl;
-        private System.Windows.Forms.ToolStripLabel lblExpression;
-        private System.Windows.Forms.ToolStripTextBox txtExpression;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label lblSrcType;
+        private System.Windows.Forms.ComboBox cbSrcType;
+        private System.Windows.Forms.Label lblUrl;
+        private System.Windows.Forms.TextBox txtUrl;
+        private System.Windows.Forms.Label lblExpression;
+        private System.Windows.Forms.TextBox txtExpression;
         private System.Windows.Forms.TabControl tcRegex;
         private System.Windows.Forms.TabPage tpInput;
         private System.Windows.Forms.TabPage tpTemplate;
@@ -31,13 +31,13 @@ namespace X_REG
 
         private void InitializeComponent()
         {
-            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.lblSrcType = new System.Windows.Forms.ToolStripLabel();
-            this.cbSrcType = new System.Windows.Forms.ToolStripComboBox();
-            this.lblUrl = new System.Windows.Forms.ToolStripLabel();
-            this.txtUrl = new System.Windows.Forms.ToolStripTextBox();
-            this.lblExpression = new System.Windows.Forms.ToolStripLabel();
-            this.txtExpression = new System.Windows.Forms.ToolStripTextBox();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.lblSrcType = new System.Windows.Forms.Label();
+            this.cbSrcType = new System.Windows.Forms.ComboBox();
+            this.lblUrl = new System.Windows.Forms.Label();
+            this.txtUrl = new System.Windows.Forms.TextBox();
+            this.lblExpression = new System.Windows.Forms.Label();
+            this.txtExpression = new System.Windows.Forms.TextBox();
             this.tcRegex = new System.Windows.Forms.TabControl();
             this.tpInput = new System.Windows.Forms.TabPage();
             this.tpTemplate = new System.Windows.Forms.TabPage();
@@ -45,37 +45,44 @@ namespace X_REG
             this.txtInput = new System.Windows.Forms.TextBox();
             this.txtTemplate = new System.Windows.Forms.TextBox();
             this.txtOutput = new System.Windows.Forms.TextBox();
-            this.toolStrip1.SuspendLayout();
+            this.panel1.SuspendLayout();
             this.tcRegex.SuspendLayout();
             this.tpInput.SuspendLayout();
             this.tpTemplate.SuspendLayout();
             this.tpOutput.SuspendLayout();
             this.SuspendLayout();
             // 
-            // toolStrip1
+            // panel1
             // 
-            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.lblExpression,
-            this.txtExpression,
-            this.lblSrcType,
-            this.cbSrcType,
-            this.lblUrl,
-            this.txtUrl});
-            this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.TabIndex = 0;
+            this.panel1.Controls.Add(this.lblExpression);
+            this.panel1.Controls.Add(this.txtExpression);
+            this.panel1.Controls.Add(this.lblSrcType);
+            this.panel1.Controls.Add(this.cbSrcType);
+            this.panel1.Controls.Add(this.lblUrl);
+            this.panel1.Controls.Add(this.txtUrl);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(769, 28);
+            this.panel1.TabIndex = 0;
             // 
             // lblExpression
             // 
+            this.lblExpression.AutoSize = true;
+            this.lblExpression.Location = new System.Drawing.Point(3, 7);
             this.lblExpression.Name = "lblExpression";
             this.lblExpression.Text = "REGEX: ";
             // 
             // txtExpression
             // 
+            this.txtExpression.Location = new System.Drawing.Point(60, 4);
             this.txtExpression.Name = "txtExpression";
-            this.txtExpression.Size = new System.Drawing.Size(300, 25);
+            this.txtExpression.Size = new System.Drawing.Size(300, 20);
+            this.txtExpression.TabIndex = 0;
             // 
             // lblSrcType
             // 
+            this.lblSrcType.AutoSize = true;
+            this.lblSrcType.Location = new System.Drawing.Point(370, 7);
             this.lblSrcType.Name = "lblSrcType";
             this.lblSrcType.Text = "SRC TYPE: ";
             // 
@@ -86,20 +93,26 @@ namespace X_REG
             "TEXT",
             "HTTP",
             "GLO INPUT"});
+            this.cbSrcType.Location = new System.Drawing.Point(440, 4);
             this.cbSrcType.Name = "cbSrcType";
-            this.cbSrcType.Size = new System.Drawing.Size(100, 25);
+            this.cbSrcType.Size = new System.Drawing.Size(100, 21);
+            this.cbSrcType.TabIndex = 1;
             this.cbSrcType.SelectedIndexChanged += new System.EventHandler(this.cbSrcType_SelectedIndexChanged);
             // 
             // lblUrl
             // 
+            this.lblUrl.AutoSize = true;
+            this.lblUrl.Location = new System.Drawing.Point(550, 7);
             this.lblUrl.Name = "lblUrl";
             this.lblUrl.Text = "URL: ";
             this.lblUrl.Visible = false;
             // 
             // txtUrl
             // 
+            this.txtUrl.Location = new System.Drawing.Point(590, 4);
             this.txtUrl.Name = "txtUrl";
-            this.txtUrl.Size = new System.Drawing.Size(200, 25);
+            this.txtUrl.Size = new System.Drawing.Size(170, 20);
+            this.txtUrl.TabIndex = 2;
             this.txtUrl.Visible = false;
             // 
             // tcRegex
@@ -161,11 +174,11 @@ namespace X_REG
             // 
             this.ClientSize = new System.Drawing.Size(769, 261);
             this.Controls.Add(this.tcRegex);
-            this.Controls.Add(this.toolStrip1);
+            this.Controls.Add(this.panel1);
             this.Name = "X_REG_CLS";
             this.Text = "X_REG_CLS";
-            this.toolStrip1.ResumeLayout(false);
-            this.toolStrip1.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
             this.tpInput.ResumeLayout(false);
             this.tpInput.PerformLayout();
             this.tpTemplate.ResumeLayout(false);
