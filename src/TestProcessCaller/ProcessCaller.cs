@@ -24,6 +24,7 @@ namespace TestProcessCaller
     /// <summary>
     /// Runs a program on its own thread and hands each line it writes to the thread of the
     /// form it was made for. A line ends at '\r' or '\n', so each progress line is its own event.
+    /// Lines of standard error come the same way: mencoder reports there a file it cannot open.
     /// </summary>
     public class ProcessCaller
     {
@@ -59,18 +60,18 @@ namespace TestProcessCaller
                 if (process == null || !process.HasExited)
                 {
                     cancelled = true;
-                }
-                if (process != null && !process.HasExited)
-                {
-                    process.Kill();
+                    if (process != null)
+                    {
+                        process.Kill();
+                    }
                 }
             }
         }
 
         /// <summary>
         /// Blocks until the program is gone; true when it ended by itself, false when Cancel stopped
-        /// it or it could not start. Called from another thread than the
-        /// form's, it also waits until the form has handled every line and event of the program.
+        /// it or it could not start. Called from another thread than the form's, it also waits until
+        /// the form has handled every line and event of the program.
         /// </summary>
         public bool WaitUntilDone()
         {

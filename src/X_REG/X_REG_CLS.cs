@@ -12,14 +12,12 @@ namespace X_REG
     /// </summary>
     public partial class X_REG_CLS : Form
     {
-        private X_REG_MANAGER manager;
         private string name = "";   // stored with braces, e.g. "{abc}"
         private int id = -1;        // -1 until the row exists in the database
 
         public X_REG_CLS(X_REG_MANAGER manager)
         {
             this.InitializeComponent();
-            this.manager = manager;
             this.setSrcType("TEXT");
         }
 
