@@ -82,15 +82,10 @@ namespace X_REG.DB_REGULATORDataSetTableAdapters
     /// DB_REGULATORConnectionString, made with DB_REGULATOR.sql, and parameterised commands on
     /// one table whose key is ID.
     /// </summary>
-    public abstract class DB_REGULATORTableAdapter
+    public abstract class DB_REGULATORTableAdapter<TTable> where TTable : DataTable, new()
     {
-        private readonly string tableName;
+        private readonly string tableName = new TTable().TableName;
         private SqliteConnection connection;
-
-        protected DB_REGULATORTableAdapter(string tableName)
-        {
-            this.tableName = tableName;
-        }
 
         public bool ClearBeforeFill { get; set; }
 
@@ -101,7 +96,7 @@ namespace X_REG.DB_REGULATORDataSetTableAdapters
                 if (this.connection == null)
                 {
                     this.connection = new SqliteConnection(Properties.Settings.Default.DB_REGULATORConnectionString);
-                    using (Stream schema = typeof(DB_REGULATORTableAdapter).Assembly.GetManifestResourceStream("X_REG.DB_REGULATOR.sql"))
+                    using (Stream schema = typeof(DB_REGULATORDataSet).Assembly.GetManifestResourceStream("X_REG.DB_REGULATOR.sql"))
                     {
                         this.Execute(new StreamReader(schema).ReadToEnd());
                     }
@@ -110,7 +105,7 @@ namespace X_REG.DB_REGULATORDataSetTableAdapters
             }
         }
 
-        protected int Fill(DataTable dataTable)
+        public int Fill(TTable dataTable)
         {
             if (this.ClearBeforeFill)
             {
@@ -122,11 +117,19 @@ namespace X_REG.DB_REGULATORDataSetTableAdapters
             }
         }
 
+        public TTable GetData()
+        {
+            TTable dataTable = new TTable();
+            this.Fill(dataTable);
+            return dataTable;
+        }
+
         /// <summary>
         /// Inserts one row; values come in the order of the table's columns after ID.
         /// </summary>
-        protected int InsertRow(DataTable schema, params object[] values)
+        protected int InsertRow(params object[] values)
         {
+            TTable schema = new TTable();
             string columns = "";
             string parameters = "";
             for (int i = 0; i < values.Length; i++)
@@ -184,27 +187,11 @@ namespace X_REG.DB_REGULATORDataSetTableAdapters
         }
     }
 
-    public class TBL_REFORMATORTableAdapter : DB_REGULATORTableAdapter
+    public class TBL_REFORMATORTableAdapter : DB_REGULATORTableAdapter<DB_REGULATORDataSet.TBL_REFORMATORDataTable>
     {
-        public TBL_REFORMATORTableAdapter() : base("TBL_REFORMATOR")
-        {
-        }
-
-        public int Fill(DB_REGULATORDataSet.TBL_REFORMATORDataTable dataTable)
-        {
-            return base.Fill(dataTable);
-        }
-
-        public DB_REGULATORDataSet.TBL_REFORMATORDataTable GetData()
-        {
-            DB_REGULATORDataSet.TBL_REFORMATORDataTable dataTable = new DB_REGULATORDataSet.TBL_REFORMATORDataTable();
-            base.Fill(dataTable);
-            return dataTable;
-        }
-
         public int Insert(string REFORMATOR_NAME, byte[] REFORMATOR_GLO_INPUT, string REFORMATOR_GLO_TEMPLATE, string REFORMATOR_SRC_TYPE, string REFORMATOR_URL)
         {
-            return this.InsertRow(new DB_REGULATORDataSet.TBL_REFORMATORDataTable(), REFORMATOR_NAME, REFORMATOR_GLO_INPUT, REFORMATOR_GLO_TEMPLATE, REFORMATOR_SRC_TYPE, REFORMATOR_URL);
+            return this.InsertRow(REFORMATOR_NAME, REFORMATOR_GLO_INPUT, REFORMATOR_GLO_TEMPLATE, REFORMATOR_SRC_TYPE, REFORMATOR_URL);
         }
 
         public int Delete(int ID)
@@ -213,27 +200,11 @@ namespace X_REG.DB_REGULATORDataSetTableAdapters
         }
     }
 
-    public class TBL_REGEXTableAdapter : DB_REGULATORTableAdapter
+    public class TBL_REGEXTableAdapter : DB_REGULATORTableAdapter<DB_REGULATORDataSet.TBL_REGEXDataTable>
     {
-        public TBL_REGEXTableAdapter() : base("TBL_REGEX")
-        {
-        }
-
-        public int Fill(DB_REGULATORDataSet.TBL_REGEXDataTable dataTable)
-        {
-            return base.Fill(dataTable);
-        }
-
-        public DB_REGULATORDataSet.TBL_REGEXDataTable GetData()
-        {
-            DB_REGULATORDataSet.TBL_REGEXDataTable dataTable = new DB_REGULATORDataSet.TBL_REGEXDataTable();
-            base.Fill(dataTable);
-            return dataTable;
-        }
-
         public int Insert(string REGEX_NAME, string REGEX_EXPRESSION, string REGEX_OPTIONS, string REGEX_TEMPLATE, int FK_ID_REFORMATOR, string REGEX_SRC_TYPE, string REGEX_URL, byte[] REGEX_INPUT_TEXT)
         {
-            return this.InsertRow(new DB_REGULATORDataSet.TBL_REGEXDataTable(), REGEX_NAME, REGEX_EXPRESSION, REGEX_OPTIONS, REGEX_TEMPLATE, FK_ID_REFORMATOR, REGEX_SRC_TYPE, REGEX_URL, REGEX_INPUT_TEXT);
+            return this.InsertRow(REGEX_NAME, REGEX_EXPRESSION, REGEX_OPTIONS, REGEX_TEMPLATE, FK_ID_REFORMATOR, REGEX_SRC_TYPE, REGEX_URL, REGEX_INPUT_TEXT);
         }
 
         public int Delete(int ID, int FK_ID_REFORMATOR)
