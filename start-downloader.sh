@@ -8,4 +8,4 @@ server=$!
 trap 'kill $server 2>/dev/null' EXIT
 sleep 1
 export http_proxy=http://127.0.0.1:$port PATH="$here/stubs:$PATH" MONO_IOMAP=all
-mono "$here/src/TestProcessCaller/bin/Debug/net48/GemistDownloader.exe" "$@"
+mono "$here/src/TestProcessCaller/bin/Debug/net48/TestProcessCaller.exe" "$@"

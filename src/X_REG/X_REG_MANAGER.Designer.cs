@@ -330,6 +330,7 @@ namespace X_REG
             // 
             this.txtNewReformatorName.Name = "txtNewReformatorName";
             this.txtNewReformatorName.Size = new System.Drawing.Size(100, 25);
+            this.txtNewReformatorName.Control.MinimumSize = this.txtNewReformatorName.Size;
             this.txtNewReformatorName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNewReformatorName_KeyPress);
             // 
             // btnAddNewReformator
@@ -509,6 +510,7 @@ namespace X_REG
             // 
             this.txtNewRegex.Name = "txtNewRegex";
             this.txtNewRegex.Size = new System.Drawing.Size(100, 26);
+            this.txtNewRegex.Control.MinimumSize = this.txtNewRegex.Size;
             this.txtNewRegex.ToolTipText = "Name of Add Regex (Tab)";
             this.txtNewRegex.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNewRegex_KeyPress);
             // 
@@ -632,6 +634,7 @@ namespace X_REG
             // 
             this.txtUrl.Name = "txtUrl";
             this.txtUrl.Size = new System.Drawing.Size(100, 25);
+            this.txtUrl.Control.MinimumSize = this.txtUrl.Size;
             this.txtUrl.Visible = false;
             // 
             // getInputBySrcType

@@ -88,7 +88,7 @@ class Handler(BaseHTTPRequestHandler):
             if "versie" in query:
                 if query["versie"] == CURRENT_RELEASE:
                     return self.send(ACCEPTED_ANSWER)
-                return self.send("Je gebruikt versie %s; versie %s is beschikbaar. Werk GemistDownloader bij."
+                return self.send("Je gebruikt versie %s; versie %s is beschikbaar. Werk het programma bij."
                                  % (query["versie"], CURRENT_RELEASE))
             if "howto" in query:
                 return self.send(page("Uitleg", "Zo download je een video van %s." % query["howto"]), "text/html")

@@ -261,7 +261,7 @@ namespace ProjectTests
         {
             Func<string> about = Ui.Answer(DialogResult.OK);
             Ui.Click(form, "overGemistDownloaderToolStripMenuItem_Click");
-            Assert.Contains("GemistDownloader", about());
+            Assert.Contains("TestProcessCaller", about());
             Assert.Contains("Versie 2.5.1.9", about());
             Assert.Contains("(C) Pieter Voorbeeld", about());
 

@@ -160,6 +160,8 @@ namespace ProjectTests
             {
                 CreateProject("web");
                 manager.setSrcType("HTTP");
+                foreach (string box in new[] { "txtNewReformatorName", "txtNewRegex", "txtUrl" })
+                    Assert.True(Control<ToolStripTextBox>(box).Control.Width >= 100, box);
                 manager.setUrl("http://127.0.0.1:" + port + "/12");
                 Ui.Click(manager, "getInputBySrcType_Click");
                 Assert.Equal("prijs=12", manager.getGloInput());
