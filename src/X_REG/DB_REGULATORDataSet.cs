@@ -84,7 +84,7 @@ namespace X_REG.DB_REGULATORDataSetTableAdapters
     /// </summary>
     public abstract class DB_REGULATORTableAdapter<TTable> where TTable : DataTable, new()
     {
-        private readonly string tableName = new TTable().TableName;
+        private readonly TTable table = new TTable();
         private SqliteConnection connection;
 
         public bool ClearBeforeFill { get; set; }
@@ -111,7 +111,7 @@ namespace X_REG.DB_REGULATORDataSetTableAdapters
             {
                 dataTable.Clear();
             }
-            using (SqliteDataAdapter adapter = new SqliteDataAdapter("SELECT * FROM " + this.tableName, this.Connection))
+            using (SqliteDataAdapter adapter = new SqliteDataAdapter("SELECT * FROM " + this.table.TableName, this.Connection))
             {
                 return adapter.Fill(dataTable);
             }
@@ -129,15 +129,14 @@ namespace X_REG.DB_REGULATORDataSetTableAdapters
         /// </summary>
         protected int InsertRow(params object[] values)
         {
-            TTable schema = new TTable();
             string columns = "";
             string parameters = "";
             for (int i = 0; i < values.Length; i++)
             {
-                columns += (i > 0 ? ", " : "") + schema.Columns[i + 1].ColumnName;
+                columns += (i > 0 ? ", " : "") + this.table.Columns[i + 1].ColumnName;
                 parameters += (i > 0 ? ", " : "") + "@p" + i;
             }
-            return this.Execute("INSERT INTO " + this.tableName + " (" + columns + ") VALUES (" + parameters + ")", values);
+            return this.Execute("INSERT INTO " + this.table.TableName + " (" + columns + ") VALUES (" + parameters + ")", values);
         }
 
         /// <summary>
@@ -154,7 +153,7 @@ namespace X_REG.DB_REGULATORDataSetTableAdapters
                 values[i] = row[i];
             }
             values[0] = row["ID"];
-            int count = this.Execute("UPDATE " + this.tableName + " SET " + assignments + " WHERE ID = @p0", values);
+            int count = this.Execute("UPDATE " + this.table.TableName + " SET " + assignments + " WHERE ID = @p0", values);
             row.AcceptChanges();
             return count;
         }
