@@ -62,7 +62,14 @@ namespace TestProcessCaller
                     cancelled = true;
                     if (process != null)
                     {
-                        process.Kill();
+                        try
+                        {
+                            process.Kill();
+                        }
+                        catch (InvalidOperationException)
+                        {
+                            // it ended by itself since HasExited was read
+                        }
                     }
                 }
             }
