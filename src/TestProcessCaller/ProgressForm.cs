@@ -141,6 +141,10 @@ namespace TestProcessCaller
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -2112,7 +2116,7 @@ namespace TestProcessCaller
                         source2 = source2.Replace("<", "(");
                         source2 = source2.Replace(">", ")");
                         source2 = source2.Replace("|", " ");
-                        source2 = source2.Replace(@"\\", "_");
+                        source2 = source2.Replace("\\", "_");
                         source2 = source2.Replace("\"", "'");
                         source2 = source2.Replace("?", "");
 
@@ -2262,18 +2266,24 @@ namespace TestProcessCaller
                     }
                     else
                     {
-                        stap1_button.Enabled = true;
-                        stap1_beschrijving.Text = "De door jouw gegeven website wordt (nog) niet ondersteund!";
-                        stap1_cross.Visible = true;
-                        stap1_tick.Visible = false;
+                        this.BeginInvoke((MethodInvoker)delegate
+                        {
+                            stap1_button.Enabled = true;
+                            stap1_beschrijving.Text = "De door jouw gegeven website wordt (nog) niet ondersteund!";
+                            stap1_cross.Visible = true;
+                            stap1_tick.Visible = false;
+                        });
                     }
                 }
                 else
                 {
-                    stap1_button.Enabled = true;
-                    stap1_beschrijving.Text = "De pagina die je hierboven hebt gegeven, bevat geen video. Controleer de link!";
-                    stap1_cross.Visible = true;
-                    stap1_tick.Visible = false;
+                    this.BeginInvoke((MethodInvoker)delegate
+                    {
+                        stap1_button.Enabled = true;
+                        stap1_beschrijving.Text = "De pagina die je hierboven hebt gegeven, bevat geen video. Controleer de link!";
+                        stap1_cross.Visible = true;
+                        stap1_tick.Visible = false;
+                    });
                 }
             }
         }
@@ -2283,7 +2293,7 @@ namespace TestProcessCaller
             if ((plainuri.Text.Contains("http://") || (plainuri.Text.Contains("<object"))))
             {
 
-                if (Settings.Default.oudeformat > 0 && Settings.Default.oudeformat < 10)
+                if (Settings.Default.oudeformat > 0 && Settings.Default.oudeformat < filetype.Items.Count)
                 {
                     filetype.SelectedIndex = Settings.Default.oudeformat;
                 }
@@ -2911,10 +2921,13 @@ namespace TestProcessCaller
                     }
                     else
                     {
-                        noodstop = true;
-                        timer1.Stop();
-                        procentnaartaakbalk(0, TaskbarProgressBarState.NoProgress);
-                        btnCancel_Click("", null);
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            noodstop = true;
+                            timer1.Stop();
+                            procentnaartaakbalk(0, TaskbarProgressBarState.NoProgress);
+                            btnCancel_Click("", null);
+                        });
                     }
                 }
                 else
@@ -2925,10 +2938,13 @@ namespace TestProcessCaller
                     }
                     else
                     {
-                        noodstop = true;
-                        timer1.Stop();
-                        procentnaartaakbalk(0, TaskbarProgressBarState.NoProgress);
-                        btnCancel_Click("", null);
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            noodstop = true;
+                            timer1.Stop();
+                            procentnaartaakbalk(0, TaskbarProgressBarState.NoProgress);
+                            btnCancel_Click("", null);
+                        });
                     }
                 }
             }
@@ -3129,11 +3145,10 @@ namespace TestProcessCaller
         {
             if (filetype.InvokeRequired)
             {
-                this.BeginInvoke((MethodInvoker)delegate()
+                return (int)this.Invoke((Func<int>)delegate()
                 {
-                    krijgfiletype(0);
+                    return krijgfiletype(0);
                 });
-                return 12222;
             }
             else
             {
@@ -3144,6 +3159,7 @@ namespace TestProcessCaller
         public void set_downloadopties(string input)
         {
             Settings.Default.oudeformat = krijgfiletype(0);
+            extraopts = "";
 
             if (input.Contains("WMV"))
             {
@@ -3608,10 +3624,13 @@ namespace TestProcessCaller
                     else
                     {
                         exitcheck = true;
-                        processCaller.Cancel();
-                        if (processCaller.WaitUntilDone())
+                        if (processCaller != null)
                         {
-                            Application.Exit();
+                            processCaller.Cancel();
+                            if (processCaller.WaitUntilDone())
+                            {
+                                Application.Exit();
+                            }
                         }
                     }
                 }
@@ -3624,10 +3643,13 @@ namespace TestProcessCaller
                     else
                     {
                         exitcheck = true;
-                        processCaller.Cancel();
-                        if (processCaller.WaitUntilDone())
+                        if (processCaller != null)
                         {
-                            Application.Exit();
+                            processCaller.Cancel();
+                            if (processCaller.WaitUntilDone())
+                            {
+                                Application.Exit();
+                            }
                         }
                     }
                 }
@@ -3796,9 +3818,15 @@ namespace TestProcessCaller
                         }
                     }
 
+                    // cancelled (quAnnuleer) while the link was looked up: nothing more is started
+                    if (!que_actief)
+                    {
+                        break;
+                    }
+
                     startdownloaden(needlink, argument3, argument4, argument5);
 
-                         if (processCaller.WaitUntilDone() || que_noodstop)
+                         if ((processCaller.WaitUntilDone() || que_noodstop) && que_actief)
                             {
 
                             if (!downloadmislukt)
@@ -4078,8 +4106,11 @@ namespace TestProcessCaller
             }
 
             downloadid = quelijst.Items.Count;
-            processCaller.Cancel();
-            processCaller.WaitUntilDone();
+            if (processCaller != null)
+            {
+                processCaller.Cancel();
+                processCaller.WaitUntilDone();
+            }
             
             labelQueVoortgangProcent.Text = "-%";
             labelQueStatus.Text = "Downloads geannuleerd.\nKlik op 'Start downloaden' of 'Leeg lijst' om verder te gaan.";

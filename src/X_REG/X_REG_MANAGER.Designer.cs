@@ -894,6 +894,7 @@ namespace X_REG
                 {
                     //Exceptions  
                     Console.WriteLine(ex.Message);
+                    throw;
                 }
 
                 cmd.Dispose();
@@ -973,7 +974,9 @@ namespace X_REG
             isFreakingTabPage = (currentIdx > -1);
             while (isFreakingTabPage)
             {
+                TabPage removedPage = this.tcXRegs.TabPages[currentIdx];
                 this.tcXRegs.TabPages.RemoveAt(currentIdx);
+                removedPage.Dispose();
                 currentIdx = (currentIdx - 1);
                 isFreakingTabPage = (currentIdx > -1);
             }

@@ -558,6 +558,8 @@ namespace X_REG
 
         private void cbSelectReformator_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Rebinding to an empty table (the last project deleted) leaves nothing selected.
+            if (cbSelectReformator.SelectedItem == null) { return; }
             DataRow willUpdateRow = ((DataRowView)cbSelectReformator.SelectedItem).Row;
             int selectedId = int.Parse(willUpdateRow["ID"].ToString());
             string selectedName = willUpdateRow["REFORMATOR_NAME"].ToString();

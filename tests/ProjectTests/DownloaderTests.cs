@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GemistDownloader.Properties;
 using TestProcessCaller;
@@ -320,6 +324,37 @@ namespace ProjectTests
             Ui.Click(form, "buttonVerwijderitem_Click");
             Assert.Equal(1, quelijst.Items.Count);
             Assert.Equal("1", Control<Label>("labelAantaldownloads").Text);
+
+            // cancelled while the first item's link is looked up: nothing runs after that
+            Label status = Control<Label>("labelQueStatus");
+            TcpListener api = new TcpListener(IPAddress.Loopback, 0);
+            api.Start();
+            string proxy = Environment.GetEnvironmentVariable("http_proxy");
+            Environment.SetEnvironmentVariable("http_proxy", "http://" + api.LocalEndpoint);
+            try
+            {
+                Task<TcpClient> lookup = api.AcceptTcpClientAsync();
+                Ui.Click(form, "queStart_Click");
+                Assert.True(Ui.Pump(() => lookup.IsCompleted));
+                Ui.Click(form, "quAnnuleer_Click");
+                Environment.SetEnvironmentVariable("http_proxy", proxy);
+                using (TcpClient client = lookup.Result)
+                {
+                    StreamReader request = new StreamReader(client.GetStream());
+                    while (request.ReadLine() != "")
+                    {
+                    }
+                    byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\nhttp://tvportal.example/media/onbekend.avi");
+                    client.GetStream().Write(answer, 0, answer.Length);
+                }
+                Assert.False(Ui.Pump(() => !status.Text.StartsWith("Downloads geannuleerd."), 3000), status.Text);
+                Assert.Equal("Geannuleerd", quelijst.Items[0].SubItems[4].Text);
+            }
+            finally
+            {
+                api.Stop();
+                Environment.SetEnvironmentVariable("http_proxy", proxy);
+            }
 
             Ui.Click(form, "queStart_Click");
             Assert.True(Ui.Pump(() => Control<ProcessCaller>("processCaller") != null));
