@@ -3786,6 +3786,7 @@ namespace TestProcessCaller
             que_actief = true;
             downloadmislukt = true;
             downloadid = 0;
+            argument2 = "";
 
             for (; downloadid < (aantalitems); downloadid++)
             {

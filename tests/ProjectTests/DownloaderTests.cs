@@ -282,16 +282,17 @@ namespace ProjectTests
             Assert.StartsWith("GemistDownloader afsluiten", prompt());
             Assert.True(closing.Cancel);
         }
-        private ListView QueueTwo()
+        private ListView QueueTwo(string firstFormat = "WMV")
         {
             ListView quelijst = Control<ListView>("quelijst");
             TabControl tabs = Control<TabControl>("TabControl1");
-            foreach (string file in new[] { "een.wmv", "twee.wmv" })
+            foreach (string file in new[] { "een", "twee" })
             {
+                string format = file == "een" ? firstFormat : "WMV";
                 Assert.Equal("Video gevonden:", Lookup(UgPage));
                 ComboBox filetype = Control<ComboBox>("filetype");
-                filetype.SelectedIndex = filetype.Items.Cast<string>().ToList().FindIndex(t => t.Contains("WMV"));
-                Control<TextBox>("filepath").Text = Path.Combine(output, file);
+                filetype.SelectedIndex = filetype.Items.Cast<string>().ToList().FindIndex(t => t.Contains(format));
+                Control<TextBox>("filepath").Text = Path.Combine(output, file + "." + format.ToLower());
                 Ui.Click(form, "button4_Click");
                 Ui.Click(form, "backbutton_Click");
                 Assert.True(Ui.Pump(() => tabs.SelectedTab.Name == "picker"));
@@ -319,11 +320,7 @@ namespace ProjectTests
         [Fact]
         public void DownloadListRemovesAnItemEmptiesAndCancels()
         {
-            ListView quelijst = QueueTwo();
-            quelijst.Items[0].Selected = true;
-            Ui.Click(form, "buttonVerwijderitem_Click");
-            Assert.Equal(1, quelijst.Items.Count);
-            Assert.Equal("1", Control<Label>("labelAantaldownloads").Text);
+            ListView quelijst = QueueTwo("MP4");
 
             // cancelled while the first item's link is looked up: nothing runs after that
             Label status = Control<Label>("labelQueStatus");
@@ -356,8 +353,15 @@ namespace ProjectTests
                 Environment.SetEnvironmentVariable("http_proxy", proxy);
             }
 
+            quelijst.Items[0].Selected = true;
+            Ui.Click(form, "buttonVerwijderitem_Click");
+            Assert.Equal(1, quelijst.Items.Count);
+            Assert.Equal("1", Control<Label>("labelAantaldownloads").Text);
+
+            // the next start takes the remaining item's format, not the cancelled one's
             Ui.Click(form, "queStart_Click");
             Assert.True(Ui.Pump(() => Control<ProcessCaller>("processCaller") != null));
+            Assert.Contains("format=asf", Control<ProcessCaller>("processCaller").Arguments);
             Ui.Click(form, "quAnnuleer_Click");
             Ui.Pump(1000);
             Assert.Equal("Geannuleerd", quelijst.Items[0].SubItems[4].Text);
