@@ -1781,7 +1781,7 @@ namespace TestProcessCaller
         public string md5c = MD5(("SALT_PLACEHOLDER" + string.Format("{0:dd}", DateTime.Now) + DateTime.Now.DayOfYear));
 
         public string videolink = "";
-        public string s = "";
+        public string apiantwoord = "";
         public string youtubekoekje = "";
         public bool noodstop = false;
         public bool que_noodstop = false;
@@ -1931,17 +1931,17 @@ namespace TestProcessCaller
         }
         public void verkrijg_api()
         {
-            s = genereerlink(plainuri.Text, youtubekwaliteitindex);
+            apiantwoord = genereerlink(plainuri.Text, youtubekwaliteitindex);
 
-            if (s.Contains("("))
+            if (apiantwoord.Contains("("))
             {
                 string pattern = @"\((?<waarde>[^@]+)\)";
                 Regex r = new Regex(pattern, RegexOptions.Singleline);
-                Match m = r.Match(s);
+                Match m = r.Match(apiantwoord);
 
                 if (m.Success)
                 {
-                    s = s.Replace("(" + m.Groups["waarde"].Value + ")", "");
+                    apiantwoord = apiantwoord.Replace("(" + m.Groups["waarde"].Value + ")", "");
                     youtubekoekje = m.Groups["waarde"].Value;
                 }
             }
@@ -1968,11 +1968,11 @@ namespace TestProcessCaller
             }
             else
             {
-                if (s != "geenlink")
+                if (apiantwoord != "geenlink")
                 {
-                    if (s != "nietondersteund")
+                    if (apiantwoord != "nietondersteund")
                     {
-                        if (s.Contains("youtube.com"))
+                        if (apiantwoord.Contains("youtube.com"))
                         {
                             if (ytkwaliteit.InvokeRequired)
                             {
@@ -1980,21 +1980,21 @@ namespace TestProcessCaller
                                 {
                                     if (ytkwaliteit.Text.Contains("Auto"))
                                     {
-                                        HttpWebRequest request8 = (HttpWebRequest)WebRequest.Create("http://tvportal.example/application/api2.php?url="
+                                        HttpWebRequest kwaliteitrequest = (HttpWebRequest)WebRequest.Create("http://tvportal.example/application/api2.php?url="
                                         + HttpUtility.UrlEncode(plainuri.Text) + "&kwaliteit=req");
 
-                                        request8.Referer = "http://www.tvportal.example/";
-                                        request8.Proxy = WebRequest.GetSystemWebProxy();
-                                        request8.Proxy.Credentials = CredentialCache.DefaultCredentials;
+                                        kwaliteitrequest.Referer = "http://www.tvportal.example/";
+                                        kwaliteitrequest.Proxy = WebRequest.GetSystemWebProxy();
+                                        kwaliteitrequest.Proxy.Credentials = CredentialCache.DefaultCredentials;
 
-                                        String source8 = "";
+                                        String kwaliteit = "";
 
                                         try
                                         {
-                                            HttpWebResponse response8 = (HttpWebResponse)request8.GetResponse();
-                                            using (StreamReader reader = new StreamReader(response8.GetResponseStream()))
+                                            HttpWebResponse kwaliteitresponse = (HttpWebResponse)kwaliteitrequest.GetResponse();
+                                            using (StreamReader reader = new StreamReader(kwaliteitresponse.GetResponseStream()))
                                             {
-                                                source8 = reader.ReadToEnd();
+                                                kwaliteit = reader.ReadToEnd();
                                             }
                                         }
                                         catch (System.Net.WebException)
@@ -2002,7 +2002,7 @@ namespace TestProcessCaller
                                             // Do not handle here.
                                         }
                                         
-                                        stap1_beschrijving.Text = "Jouw video wordt aangeleverd in:\n" + source8;
+                                        stap1_beschrijving.Text = "Jouw video wordt aangeleverd in:\n" + kwaliteit;
                                         stap1_tick.Visible = true;
                                         stap1_cross.Visible = false;
                                         stap1_wait.Visible = false;
@@ -2021,24 +2021,24 @@ namespace TestProcessCaller
                                 if (ytkwaliteit.Text.Contains("Auto"))
                                 {
 
-                                    HttpWebRequest request8 = (HttpWebRequest)WebRequest.Create("http://tvportal.example/application/api2.php?url="
+                                    HttpWebRequest kwaliteitrequest = (HttpWebRequest)WebRequest.Create("http://tvportal.example/application/api2.php?url="
                                        + HttpUtility.UrlEncode(plainuri.Text) + "&kwaliteit=req");
 
-                                    request8.Referer = "http://www.tvportal.example/";
-                                    request8.Proxy = WebRequest.GetSystemWebProxy();
-                                    request8.Proxy.Credentials = CredentialCache.DefaultCredentials;
+                                    kwaliteitrequest.Referer = "http://www.tvportal.example/";
+                                    kwaliteitrequest.Proxy = WebRequest.GetSystemWebProxy();
+                                    kwaliteitrequest.Proxy.Credentials = CredentialCache.DefaultCredentials;
 
-                                    String source8 = "";
+                                    String kwaliteit = "";
 
                                     try
                                     {
-                                        HttpWebResponse response8 = (HttpWebResponse)request8.GetResponse();
-                                        using (StreamReader reader = new StreamReader(response8.GetResponseStream()))
+                                        HttpWebResponse kwaliteitresponse = (HttpWebResponse)kwaliteitrequest.GetResponse();
+                                        using (StreamReader reader = new StreamReader(kwaliteitresponse.GetResponseStream()))
                                         {
-                                            source8 = reader.ReadToEnd();
+                                            kwaliteit = reader.ReadToEnd();
                                         }
                                     }
-                                    catch (System.Net.WebException e)
+                                    catch (System.Net.WebException)
                                     {
                                         if (TaskDialog.IsPlatformSupported)
                                         {
@@ -2058,7 +2058,7 @@ namespace TestProcessCaller
                                         }
                                     }
 
-                                    stap1_beschrijving.Text = "Jouw video wordt aangeleverd in:\n" + source8;
+                                    stap1_beschrijving.Text = "Jouw video wordt aangeleverd in:\n" + kwaliteit;
                                     stap1_tick.Visible = true;
                                     stap1_cross.Visible = false;
                                     stap1_wait.Visible = false;
@@ -2073,52 +2073,52 @@ namespace TestProcessCaller
                             }
                         }
 
-                        HttpWebRequest request6 = (HttpWebRequest)WebRequest.Create("http://tvportal.example/application/api2.php?url="
+                        HttpWebRequest naamrequest = (HttpWebRequest)WebRequest.Create("http://tvportal.example/application/api2.php?url="
                                 + HttpUtility.UrlEncode(plainuri.Text) + "&name=true&custom");
 
-                        request6.Referer = "http://www.tvportal.example/";
-                        request6.Proxy = WebRequest.GetSystemWebProxy();
-                        request6.Proxy.Credentials = CredentialCache.DefaultCredentials;
+                        naamrequest.Referer = "http://www.tvportal.example/";
+                        naamrequest.Proxy = WebRequest.GetSystemWebProxy();
+                        naamrequest.Proxy.Credentials = CredentialCache.DefaultCredentials;
 
-                        String source2 = "";
+                        String bestandsnaam = "";
 
                         try
                         {
-                            HttpWebResponse response6 = (HttpWebResponse)request6.GetResponse();
-                            using (StreamReader reader = new StreamReader(response6.GetResponseStream()))
+                            HttpWebResponse naamresponse = (HttpWebResponse)naamrequest.GetResponse();
+                            using (StreamReader reader = new StreamReader(naamresponse.GetResponseStream()))
                             {
-                                source2 = reader.ReadToEnd();
+                                bestandsnaam = reader.ReadToEnd();
                             }
                         }
                         catch (System.Net.WebException)
                         {
                             // Do not handle here.
                         }
-                        string[] s3 = source2.Split('|');
+                        string[] naamvelden = bestandsnaam.Split('|');
                         
-                        if (s3.Length < 4 || s3[1] == "x")
+                        if (naamvelden.Length < 4 || naamvelden[1] == "x")
                         {
-                            source2 = s3[0];
+                            bestandsnaam = naamvelden[0];
                         }
                         else
                         {
-                            source2 = Settings.Default.bestandsnaam;
-                            source2 = source2.Replace("%titel%", s3[0]);
-                            source2 = source2.Replace("%datum%", s3[1]);
-                            source2 = source2.Replace("%datumtekst%", s3[2]);
-                            source2 = source2.Replace("%omroep%", s3[3]);
+                            bestandsnaam = Settings.Default.bestandsnaam;
+                            bestandsnaam = bestandsnaam.Replace("%titel%", naamvelden[0]);
+                            bestandsnaam = bestandsnaam.Replace("%datum%", naamvelden[1]);
+                            bestandsnaam = bestandsnaam.Replace("%datumtekst%", naamvelden[2]);
+                            bestandsnaam = bestandsnaam.Replace("%omroep%", naamvelden[3]);
                         }
 
-                        source2 = source2.Replace(":", ";");
-                        source2 = source2.Replace(".", "");
-                        source2 = source2.Replace("/", "_");
-                        source2 = source2.Replace("*", " ");
-                        source2 = source2.Replace("<", "(");
-                        source2 = source2.Replace(">", ")");
-                        source2 = source2.Replace("|", " ");
-                        source2 = source2.Replace("\\", "_");
-                        source2 = source2.Replace("\"", "'");
-                        source2 = source2.Replace("?", "");
+                        bestandsnaam = bestandsnaam.Replace(":", ";");
+                        bestandsnaam = bestandsnaam.Replace(".", "");
+                        bestandsnaam = bestandsnaam.Replace("/", "_");
+                        bestandsnaam = bestandsnaam.Replace("*", " ");
+                        bestandsnaam = bestandsnaam.Replace("<", "(");
+                        bestandsnaam = bestandsnaam.Replace(">", ")");
+                        bestandsnaam = bestandsnaam.Replace("|", " ");
+                        bestandsnaam = bestandsnaam.Replace("\\", "_");
+                        bestandsnaam = bestandsnaam.Replace("\"", "'");
+                        bestandsnaam = bestandsnaam.Replace("?", "");
 
                         if (stap1_cross.InvokeRequired)
                         {
@@ -2127,7 +2127,7 @@ namespace TestProcessCaller
                                 stap1_cross.Visible = false;
                                 stap1_tick.Visible = true;
                                 stap1_wait.Visible = false;
-                                afltitel.Text = source2;
+                                afltitel.Text = bestandsnaam;
                             });
                         }
                         else
@@ -2135,16 +2135,16 @@ namespace TestProcessCaller
                             stap1_cross.Visible = false;
                             stap1_tick.Visible = true;
                             stap1_wait.Visible = false;
-                            afltitel.Text = source2;
+                            afltitel.Text = bestandsnaam;
                         }
 
                         if (stap1_beschrijving.InvokeRequired)
                         {
                             this.BeginInvoke((MethodInvoker)delegate
                             {
-                                if (!s.Contains("://"))
+                                if (!apiantwoord.Contains("://"))
                                 {
-                                    stap1_beschrijving.Text = s;
+                                    stap1_beschrijving.Text = apiantwoord;
                                     ytkwaliteit.Enabled = true;
                                     stap1_button.Enabled = true;
                                     stap1_wait.Visible = false;
@@ -2154,8 +2154,8 @@ namespace TestProcessCaller
                                 else
                                 {
                                     plainuri.ReadOnly = true;
-                                    videouri.Text = s;
-                                    videolink = s;
+                                    videouri.Text = apiantwoord;
+                                    videolink = apiantwoord;
                                     videouri.Visible = true;
                                     stap2.Visible = true;
                                     stap2_beschrijving.Visible = true;
@@ -2174,10 +2174,10 @@ namespace TestProcessCaller
 
                                     if (!plainuri.Text.Contains("youtube"))
                                     {
-                                        if (source2 != "")
+                                        if (bestandsnaam != "")
                                         {
                                             stap1_beschrijving.Text = "Video gevonden:";
-                                            label13.Text = s3[0];
+                                            label13.Text = naamvelden[0];
                                             label13.Visible = true;
                                         }
                                     }
@@ -2186,9 +2186,9 @@ namespace TestProcessCaller
                         }
                         else
                         {
-                            if (!s.Contains("://"))
+                            if (!apiantwoord.Contains("://"))
                             {
-                                stap1_beschrijving.Text = s;
+                                stap1_beschrijving.Text = apiantwoord;
                                 ytkwaliteit.Enabled = true;
                                 stap1_button.Enabled = true;
                                 stap1_wait.Visible = false;
@@ -2198,8 +2198,8 @@ namespace TestProcessCaller
                             else
                             {
                                 plainuri.ReadOnly = true;
-                                videouri.Text = s;
-                                videolink = s;
+                                videouri.Text = apiantwoord;
+                                videolink = apiantwoord;
                                 videouri.Visible = true;
                                 stap2.Visible = true;
                                 stap2_beschrijving.Visible = true;
@@ -2303,7 +2303,7 @@ namespace TestProcessCaller
                 }
                 ytkwaliteit.Enabled = false;
                 stap1_button.Enabled = false;
-                s = "";
+                apiantwoord = "";
                 stap1_beschrijving.Text = "Bezig met verwerken...";
                 stap1_wait.Visible = true;
                 new MethodInvoker(verkrijg_api).BeginInvoke(null, null);
@@ -2346,46 +2346,32 @@ namespace TestProcessCaller
             if (videolink.Contains("youtube"))
             {
                 DateTime CurrentDate = DateTime.UtcNow;
-                DateTime time1601 = new DateTime(1970, 1, 1);
-                TimeSpan span = CurrentDate - time1601.ToLocalTime();
-                int epochTime1;
+                DateTime epoch = new DateTime(1970, 1, 1);
+                TimeSpan span = CurrentDate - epoch.ToLocalTime();
+                int epochTime = (int)span.TotalSeconds;
 
-                epochTime1 = (int)span.TotalSeconds;
-
-                string pattern2 = youtubekoekje;
-                string[] parts = pattern2.Split('=');
-                string pattern3 = "# HTTP Cookie File\n# http://www.netscape.com/newsref/std/cookie_spec.html\n" +
+                string[] parts = youtubekoekje.Split('=');
+                string cookietekst = "# HTTP Cookie File\n# http://www.netscape.com/newsref/std/cookie_spec.html\n" +
 "# Dit is een gegenereerd bestand, pas het niet aan!\n# Dit bestand is aangemaakt door GemistDownloader. Zorg ervoor dat dit bestand beschrijfbaar is.\n\n" + ".youtube.com" +
-"\tTRUE\t/\tFALSE\t" + (epochTime1 + 315359906) + "\t" + parts[0] + "\t" + parts[1] + "\n";
-                string tekst = "";
+"\tTRUE\t/\tFALSE\t" + (epochTime + 315359906) + "\t" + parts[0] + "\t" + parts[1] + "\n";
+                string cookiemap = "";
 
                 if (!File.Exists("instellingen.ini"))
                 {
-                    tekst = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\GemistDownloader\";
+                    cookiemap = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\GemistDownloader\";
                 }
                 else
                 {
-                    tekst = System.Environment.CurrentDirectory + @"\";
+                    cookiemap = System.Environment.CurrentDirectory + @"\";
                 }
 
-                if (System.IO.Directory.Exists(tekst))
+                if (!System.IO.Directory.Exists(cookiemap))
                 {
+                    System.IO.Directory.CreateDirectory(cookiemap);
+                }
+                cookiepath = cookiemap + "cookies.txt";
 
-                }
-                else
-                {
-                    System.IO.Directory.CreateDirectory(tekst);
-                }
-                cookiepath = tekst + "cookies.txt";
-
-                if (File.Exists(cookiepath))
-                {
-                    File.WriteAllText(cookiepath, pattern3);
-                }
-                else
-                {
-                    File.WriteAllText(cookiepath, pattern3);
-                }
+                File.WriteAllText(cookiepath, cookietekst);
 
                 cookiepath = " -cookies -cookies-file \"" + cookiepath + "\"";
             }
@@ -2488,25 +2474,25 @@ namespace TestProcessCaller
                 }
 
             }
-            string path1 = "";
+            string path = "";
 
             if (!File.Exists("instellingen.ini"))
             {
-                path1 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\GemistDownloader\";
+                path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\GemistDownloader\";
             }
             else
             {
-                path1 = System.Environment.CurrentDirectory + @"\";
+                path = System.Environment.CurrentDirectory + @"\";
             }
 
-            if (!System.IO.Directory.Exists(path1))
+            if (!System.IO.Directory.Exists(path))
             {
-                System.IO.Directory.CreateDirectory(path1);
+                System.IO.Directory.CreateDirectory(path);
             }
 
             if (Settings.Default.logboek == 1)
             {
-                System.IO.File.WriteAllText(path1 + "logboek.txt", "Start (" + EncodeTo64(processCaller.Arguments).Replace("=", "") + ")\n\r\n\r" );
+                System.IO.File.WriteAllText(path + "logboek.txt", "Start (" + EncodeTo64(processCaller.Arguments).Replace("=", "") + ")\n\r\n\r" );
             }
 
             processCaller.StdOutReceived += new DataReceivedHandler(writeStreamInfo);
@@ -2589,22 +2575,21 @@ namespace TestProcessCaller
             {
                 if (que_actief)
                 {
-                    int zeg;
+                    int voortgang;
 
                     if (voltooidedownloads == quelijst.Items.Count)
                     {
-                        zeg = 100;
+                        voortgang = 100;
                     }
                     else
                     {
-                        int quepercentage = waarde;
-                        zeg = Convert.ToInt32(100 * voltooidedownloads / quelijst.Items.Count + Convert.ToInt32(quepercentage) * (100 / quelijst.Items.Count) / 100);
-                        if (zeg > 99)
+                        voortgang = 100 * voltooidedownloads / quelijst.Items.Count + waarde * (100 / quelijst.Items.Count) / 100;
+                        if (voortgang > 99)
                         {
-                            zeg = 99;
+                            voortgang = 99;
                         }
                     }
-                    TaskbarManager.Instance.SetProgressValue(zeg, 100);
+                    TaskbarManager.Instance.SetProgressValue(voortgang, 100);
                 }
                 else
                 {
@@ -2674,21 +2659,21 @@ namespace TestProcessCaller
                 string pattern = @"Trem:\w*(?<trem>[^@]+)min";
                 Regex r = new Regex(pattern, RegexOptions.Multiline);
 
-                string pattern8 = @"Trem:\w*(?<tremmie>[^@]+)\w*";
-                Regex r8 = new Regex(pattern8, RegexOptions.Multiline);
+                string patternTremtekst = @"Trem:\w*(?<tremtekst>[^@]+)\w*";
+                Regex rTremtekst = new Regex(patternTremtekst, RegexOptions.Multiline);
 
-                Match tremmie = r8.Match(e.Text);
+                Match tremtekst = rTremtekst.Match(e.Text);
 
                 Match m = r.Match(e.Text);
                 if (m.Success)
                 {
                     progressBar1.Style = ProgressBarStyle.Continuous;
 
-                    if (tremmie.Groups["tremmie"].Value.Contains(" 0min"))
+                    if (tremtekst.Groups["tremtekst"].Value.Contains(" 0min"))
                     {
                         wachttijd.Text = "Verwachting van resterende tijd:\r\n minder dan 1 minuut";
                     }
-                    else if (tremmie.Groups["tremmie"].Value.Contains(" 1min"))
+                    else if (tremtekst.Groups["tremtekst"].Value.Contains(" 1min"))
                     {
                         wachttijd.Text = "Verwachting van resterende tijd:\r\n 1 minuut";
                     }
@@ -2706,9 +2691,9 @@ namespace TestProcessCaller
 
                 if (m2.Success)
                 {
-                    int yeah = Convert.ToInt32(m2.Groups["proc"].Value);
-                    progressBar1.Value = yeah;
-                    procentnaartaakbalk(yeah, TaskbarProgressBarState.Normal);
+                    int procent = Convert.ToInt32(m2.Groups["proc"].Value);
+                    progressBar1.Value = procent;
+                    procentnaartaakbalk(procent, TaskbarProgressBarState.Normal);
                     percentage.Text = m2.Groups["proc"].Value + "%";
                 }
                 else
@@ -2719,9 +2704,9 @@ namespace TestProcessCaller
 
                     if (m3.Success)
                     {
-                        int yeah = Convert.ToInt32(m3.Groups["proc"].Value);
-                        progressBar1.Value = yeah;
-                        procentnaartaakbalk(yeah, TaskbarProgressBarState.Normal);
+                        int procent = Convert.ToInt32(m3.Groups["proc"].Value);
+                        progressBar1.Value = procent;
+                        procentnaartaakbalk(procent, TaskbarProgressBarState.Normal);
                         percentage.Text = m3.Groups["proc"].Value + "%";
                     }
                     else
@@ -2732,9 +2717,9 @@ namespace TestProcessCaller
 
                         if (m9.Success)
                         {
-                            int yeah = Convert.ToInt32(m9.Groups["proc"].Value);
-                            progressBar1.Value = yeah;
-                            procentnaartaakbalk(yeah, TaskbarProgressBarState.Normal);
+                            int procent = Convert.ToInt32(m9.Groups["proc"].Value);
+                            progressBar1.Value = procent;
+                            procentnaartaakbalk(procent, TaskbarProgressBarState.Normal);
                             percentage.Text = m9.Groups["proc"].Value + "%";
                         }
                     }
@@ -3427,9 +3412,9 @@ namespace TestProcessCaller
                 exitcheck = true;
                 Application.Exit();
             }
-            String RogerText = System.Text.Encoding.UTF8.GetString(res);
+            String versieantwoord = System.Text.Encoding.UTF8.GetString(res);
 
-            if (RogerText != "2.5.1.0")
+            if (versieantwoord != "2.5.1.0")
             {
                 if (!exitcheck)
                 {
@@ -3441,13 +3426,13 @@ namespace TestProcessCaller
                         dialog.Icon = TaskDialogStandardIcon.Warning;
                         dialog.Caption = "Melding van GemistDownloader";
                         dialog.InstructionText = "";
-                        dialog.Text = RogerText;
+                        dialog.Text = versieantwoord;
                         dialog.StandardButtons = tdbuttons;
                         TaskDialogResult result = dialog.Show();
                     }
                     else
                     {
-                        MessageBox.Show(RogerText, "Melding van GemistDownloader", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(versieantwoord, "Melding van GemistDownloader", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     Process.Start("http://www.tvportal.example/update");
                     Application.Exit();
@@ -3890,10 +3875,9 @@ namespace TestProcessCaller
 
         private void queStart_Click(object sender, EventArgs e)
         {
-            int parameter1 = 0;
-            for (; parameter1 < quelijst.Items.Count; parameter1++)
+            for (int i = 0; i < quelijst.Items.Count; i++)
             {
-                lijst_set(parameter1, 4, "In wachtrij");
+                lijst_set(i, 4, "In wachtrij");
             }
 
             Cursor = Cursors.AppStarting;
@@ -3920,11 +3904,11 @@ namespace TestProcessCaller
                 buttonVerwijderitem.Enabled = false;
                 buttonVerwijderlijst.Enabled = false;
 
-                ThreadStart kiekeboe17 = delegate()
+                ThreadStart downloadstart = delegate()
                 {
                     download(quelijst.Items.Count);
                 };
-                new Thread(kiekeboe17).Start();
+                new Thread(downloadstart).Start();
             }
 
         private void percentage_TextChanged(object sender, EventArgs e)
@@ -4101,9 +4085,9 @@ namespace TestProcessCaller
             geendownloadsactief = true;
             Cursor = Cursors.Default;
             que_actief = false;
-            for (int yeahie = downloadid; yeahie < quelijst.Items.Count; yeahie++)
+            for (int i = downloadid; i < quelijst.Items.Count; i++)
             {
-                quelijst.Items[yeahie].SubItems[4].Text = "Geannuleerd";
+                quelijst.Items[i].SubItems[4].Text = "Geannuleerd";
             }
 
             downloadid = quelijst.Items.Count;
