@@ -1894,14 +1894,12 @@ namespace TestProcessCaller
                 if (TaskDialog.IsPlatformSupported)
                 {
                     TaskDialog dialog = new TaskDialog();
-                    TaskDialogStandardButtons tdbuttons;
-                    tdbuttons = TaskDialogStandardButtons.Ok;
                     dialog.Icon = TaskDialogStandardIcon.Warning;
                     dialog.Caption = "Problemen met internetverbinding";
                     dialog.InstructionText = "Er kan geen verbinding worden gemaakt";
                     dialog.Text = "Er kan geen verbinding met de server worden gemaakt om informate op te halen. Controleer je internetverbinding!";
-                    dialog.StandardButtons = tdbuttons;
-                    TaskDialogResult result = dialog.Show();
+                    dialog.StandardButtons = TaskDialogStandardButtons.Ok;
+                    dialog.Show();
                 }
                 else
                 {
@@ -2043,14 +2041,12 @@ namespace TestProcessCaller
                                         if (TaskDialog.IsPlatformSupported)
                                         {
                                             TaskDialog dialog = new TaskDialog();
-                                            TaskDialogStandardButtons tdbuttons;
-                                            tdbuttons = TaskDialogStandardButtons.Ok;
                                             dialog.Icon = TaskDialogStandardIcon.Warning;
                                             dialog.Caption = "Problemen met internetverbinding";
                                             dialog.InstructionText = "Er kan geen verbinding worden gemaakt";
                                             dialog.Text = "Er kan geen verbinding met de server worden gemaakt om informate op te halen. Controleer je internetverbinding!";
-                                            dialog.StandardButtons = tdbuttons;
-                                            TaskDialogResult result = dialog.Show();
+                                            dialog.StandardButtons = TaskDialogStandardButtons.Ok;
+                                            dialog.Show();
                                         }
                                         else
                                         {
@@ -2891,16 +2887,14 @@ namespace TestProcessCaller
                 if (TaskDialog.IsPlatformSupported)
                 {
                     TaskDialog dialog = new TaskDialog();
-                    TaskDialogStandardButtons tdbuttons;
-                    tdbuttons = TaskDialogStandardButtons.Yes | TaskDialogStandardButtons.Cancel;
                     dialog.Icon = TaskDialogStandardIcon.Warning;
                     dialog.Caption = "Terug naar het hoofdscherm";
                     dialog.InstructionText = "Weet je zeker dat je wil terugkeren naar het hoofdscherm?";
                     dialog.Text = "Wanneer je doorgaat, keer je terug naar het hoofscherm. De huidige download zal worden afgebroken.";
-                    dialog.StandardButtons = tdbuttons;
+                    dialog.StandardButtons = TaskDialogStandardButtons.Yes | TaskDialogStandardButtons.Cancel;
                     TaskDialogResult result = dialog.Show();
 
-                    if (result.ToString() == "Cancel")
+                    if (result == TaskDialogResult.Cancel)
                     {
                         closethread = true;
                     }
@@ -3355,8 +3349,8 @@ namespace TestProcessCaller
 
                 Settings.Default.logboek = Convert.ToInt32(parser.GetSetting("algemeen", "logboek"));
                 Settings.Default.coderingmode = Convert.ToInt32(parser.GetSetting("algemeen", "coderingmode"));
-                Settings.Default.standaarddir = Convert.ToString(parser.GetSetting("opslag", "standaardpad"));
-                Settings.Default.bestandsnaam = Convert.ToString(parser.GetSetting("opslag", "bestandsnaam")).ToLower();
+                Settings.Default.standaarddir = parser.GetSetting("opslag", "standaardpad");
+                Settings.Default.bestandsnaam = parser.GetSetting("opslag", "bestandsnaam").ToLower();
 
             }
             catch (Exception ex)
@@ -3364,18 +3358,16 @@ namespace TestProcessCaller
                 if (TaskDialog.IsPlatformSupported)
                 {
                     TaskDialog dialog = new TaskDialog();
-                    TaskDialogStandardButtons tdbuttons;
-                    tdbuttons = TaskDialogStandardButtons.Ok;
                     dialog.Icon = TaskDialogStandardIcon.Warning;
                     dialog.Caption = "Foutmelding";
                     dialog.InstructionText = "";
-                    dialog.Text = "Er is een fout opgetreden tijdens het openen van GemistDownloader:\n" + ex.Message.ToString();
-                    dialog.StandardButtons = tdbuttons;
-                    TaskDialogResult result = dialog.Show();
+                    dialog.Text = "Er is een fout opgetreden tijdens het openen van GemistDownloader:\n" + ex.Message;
+                    dialog.StandardButtons = TaskDialogStandardButtons.Ok;
+                    dialog.Show();
                 }
                 else
                 {
-                    MessageBox.Show("Er is een fout opgetreden tijdens het openen van GemistDownloader:\n" + ex.Message.ToString(), "Foutmelding", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Er is een fout opgetreden tijdens het openen van GemistDownloader:\n" + ex.Message, "Foutmelding", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
                 exitcheck = true;
@@ -3396,18 +3388,16 @@ namespace TestProcessCaller
                 if (TaskDialog.IsPlatformSupported)
                 {
                     TaskDialog dialog = new TaskDialog();
-                    TaskDialogStandardButtons tdbuttons;
-                    tdbuttons = TaskDialogStandardButtons.Ok;
                     dialog.Icon = TaskDialogStandardIcon.Warning;
                     dialog.Caption = "Foutmelding";
                     dialog.InstructionText = "Geen internetverbinding";
                     dialog.Text = "Kan geen verbinding met het internet maken! GemistDownloader werkt alleen als er een internetverbinding aanwezig is. Maak verbinding met het internet en probeer opnieuw.";
-                    dialog.StandardButtons = tdbuttons;
-                    TaskDialogResult result = dialog.Show();
+                    dialog.StandardButtons = TaskDialogStandardButtons.Ok;
+                    dialog.Show();
                 }
                 else
                 {
-                    MessageBox.Show("Kan geen verbinding met het internet maken! GemistDownloader werkt alleen als er een internetverbinding aanwezig is. Maak verbinding met het internet en probeer opnieuw. " + ex.Message.ToString(), "Foutmelding", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Kan geen verbinding met het internet maken! GemistDownloader werkt alleen als er een internetverbinding aanwezig is. Maak verbinding met het internet en probeer opnieuw. " + ex.Message, "Foutmelding", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 exitcheck = true;
                 Application.Exit();
@@ -3421,14 +3411,12 @@ namespace TestProcessCaller
                     if (TaskDialog.IsPlatformSupported)
                     {
                         TaskDialog dialog = new TaskDialog();
-                        TaskDialogStandardButtons tdbuttons;
-                        tdbuttons = TaskDialogStandardButtons.Ok;
                         dialog.Icon = TaskDialogStandardIcon.Warning;
                         dialog.Caption = "Melding van GemistDownloader";
                         dialog.InstructionText = "";
                         dialog.Text = versieantwoord;
-                        dialog.StandardButtons = tdbuttons;
-                        TaskDialogResult result = dialog.Show();
+                        dialog.StandardButtons = TaskDialogStandardButtons.Ok;
+                        dialog.Show();
                     }
                     else
                     {
@@ -3560,7 +3548,7 @@ namespace TestProcessCaller
         {
             reset_que();
             quelijst.Items.Clear();
-            labelAantaldownloads.Text = Convert.ToString(0);
+            labelAantaldownloads.Text = "0";
             queStart.Visible = false;
             multitab_Enter("", e);
             buttonVerwijderitem.Enabled = true;
@@ -3593,16 +3581,14 @@ namespace TestProcessCaller
                 if (TaskDialog.IsPlatformSupported)
                 {
                     TaskDialog dialog = new TaskDialog();
-                    TaskDialogStandardButtons tdbuttons;
-                    tdbuttons = TaskDialogStandardButtons.Yes | TaskDialogStandardButtons.Cancel;
                     dialog.Icon = TaskDialogStandardIcon.Warning;
                     dialog.Caption = "GemistDownloader afsluiten";
                     dialog.InstructionText = "Weet je zeker dat je GemistDownloader wilt sluiten?";
                     dialog.Text = "De huidige downloads worden afgebroken en instellingen zullen verloren gaan.";
-                    dialog.StandardButtons = tdbuttons;
+                    dialog.StandardButtons = TaskDialogStandardButtons.Yes | TaskDialogStandardButtons.Cancel;
                     TaskDialogResult result = dialog.Show();
 
-                    if (result.ToString() == "Cancel")
+                    if (result == TaskDialogResult.Cancel)
                     {
                         e.Cancel = true;
                     }
@@ -3943,12 +3929,12 @@ namespace TestProcessCaller
                     {
                         this.BeginInvoke((MethodInvoker)delegate()
                         {
-                            quelijst.Items[downloadid].SubItems[4].Text = tijdelijkpercentage.ToString();
+                            quelijst.Items[downloadid].SubItems[4].Text = tijdelijkpercentage;
                         });
                     }
                     else
                     {
-                        quelijst.Items[downloadid].SubItems[4].Text = tijdelijkpercentage.ToString();
+                        quelijst.Items[downloadid].SubItems[4].Text = tijdelijkpercentage;
                     }
                     
                 }
@@ -3960,7 +3946,7 @@ namespace TestProcessCaller
                 {
                     tijdelijkpercentage = tijdelijkpercentage.Replace("%", "");
 
-                    nieuwpercentage = Convert.ToInt32(100 * voltooidedownloads / quelijst.Items.Count + Convert.ToInt32(tijdelijkpercentage) * (100 / quelijst.Items.Count) / 100);
+                    nieuwpercentage = 100 * voltooidedownloads / quelijst.Items.Count + Convert.ToInt32(tijdelijkpercentage) * (100 / quelijst.Items.Count) / 100;
                     if (nieuwpercentage > 99)
                     {
                         nieuwpercentage = 99;
