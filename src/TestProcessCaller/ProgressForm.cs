@@ -360,8 +360,8 @@ namespace TestProcessCaller
             this.quelijst.TabIndex = 0;
             this.quelijst.UseCompatibleStateImageBehavior = false;
             this.quelijst.View = System.Windows.Forms.View.Details;
-            this.quelijst.SelectedIndexChanged += new System.EventHandler(this.listBox1_SelectedIndexChanged);
-            this.quelijst.ControlAdded += new System.Windows.Forms.ControlEventHandler(this.listBox1_ControlAdded);
+            this.quelijst.SelectedIndexChanged += new System.EventHandler(this.quelijst_SelectedIndexChanged);
+            this.quelijst.ControlAdded += new System.Windows.Forms.ControlEventHandler(this.quelijst_ControlAdded);
             // 
             // columnHeader1
             // 
@@ -407,7 +407,7 @@ namespace TestProcessCaller
             this.buttonSlide.Size = new System.Drawing.Size(93, 10);
             this.buttonSlide.TabIndex = 44;
             this.buttonSlide.UseVisualStyleBackColor = true;
-            this.buttonSlide.Click += new System.EventHandler(this.button3_Click_3);
+            this.buttonSlide.Click += new System.EventHandler(this.buttonSlide_Click);
             // 
             // pictureBox3
             // 
@@ -597,7 +597,7 @@ namespace TestProcessCaller
             this.lijstNaQue.Name = "lijstNaQue";
             this.lijstNaQue.Size = new System.Drawing.Size(202, 22);
             this.lijstNaQue.TabIndex = 41;
-            this.lijstNaQue.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.lijstNaQue.SelectedIndexChanged += new System.EventHandler(this.lijstNaQue_SelectedIndexChanged);
             // 
             // quAnnuleer
             // 
@@ -631,7 +631,7 @@ namespace TestProcessCaller
             this.buttonQueBrowser.Text = "Teruggaan";
             this.buttonQueBrowser.UseVisualStyleBackColor = false;
             this.buttonQueBrowser.Visible = false;
-            this.buttonQueBrowser.Click += new System.EventHandler(this.button8_Click);
+            this.buttonQueBrowser.Click += new System.EventHandler(this.buttonQueBrowser_Click);
             // 
             // labelQueMislukt
             // 
@@ -656,7 +656,7 @@ namespace TestProcessCaller
             this.buttonQueInfo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.buttonQueInfo.TabIndex = 65;
             this.buttonQueInfo.TabStop = false;
-            this.buttonQueInfo.Click += new System.EventHandler(this.pictureBox5_Click);
+            this.buttonQueInfo.Click += new System.EventHandler(this.buttonQueInfo_Click);
             // 
             // que_stap1_beschrijving
             // 
@@ -1531,7 +1531,7 @@ namespace TestProcessCaller
             this.opties_button.Text = "&Opties";
             this.opties_button.UseVisualStyleBackColor = true;
             this.opties_button.Visible = false;
-            this.opties_button.Click += new System.EventHandler(this.button3_Click);
+            this.opties_button.Click += new System.EventHandler(this.opties_button_Click);
             // 
             // stap3_beschrijving
             // 
@@ -3456,7 +3456,7 @@ namespace TestProcessCaller
             System.Diagnostics.Process.Start("http://www.tvportal.example/");
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void opties_button_Click(object sender, EventArgs e)
         {
             GemistDownloader.Form1 newform = new GemistDownloader.Form1();
             newform.ShowDialog();
@@ -3489,7 +3489,7 @@ namespace TestProcessCaller
             }
         }
 
-        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void quelijst_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }
@@ -3561,7 +3561,7 @@ namespace TestProcessCaller
             }
         }
 
-        private void listBox1_ControlAdded(object sender, ControlEventArgs e)
+        private void quelijst_ControlAdded(object sender, ControlEventArgs e)
         {
             labelAantaldownloads.Text = Convert.ToString(Convert.ToInt32(labelAantaldownloads.Text) + 1);
             queStart.Visible = true;
@@ -4002,14 +4002,14 @@ namespace TestProcessCaller
             }
         }
 
-        private void pictureBox5_Click(object sender, EventArgs e)
+        private void buttonQueInfo_Click(object sender, EventArgs e)
         {
             que_webbrowser.Size = new System.Drawing.Size(507, 366);
             que_webbrowser.Visible = true;
             buttonQueBrowser.Visible = true;
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void lijstNaQue_SelectedIndexChanged(object sender, EventArgs e)
         {
             naquedownload = lijstNaQue.Text;
             Settings.Default.naquedownload = lijstNaQue.SelectedIndex;
@@ -4042,7 +4042,7 @@ namespace TestProcessCaller
             }
         }
 
-        private void button3_Click_3(object sender, EventArgs e)
+        private void buttonSlide_Click(object sender, EventArgs e)
         {
             if (Form.ActiveForm.Size.Height == 466)
             {
@@ -4054,7 +4054,7 @@ namespace TestProcessCaller
             }
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void buttonQueBrowser_Click(object sender, EventArgs e)
         {
             que_webbrowser.Visible = false;
             que_webbrowser.Size = new System.Drawing.Size(20, 20);

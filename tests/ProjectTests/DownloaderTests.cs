@@ -199,7 +199,7 @@ namespace ProjectTests
         {
             Assert.Equal("Video gevonden:", Lookup(UgPage));
             Func<string> cancelled = Ui.Answer(DialogResult.Cancel, f => Ui.Get<NumericUpDown>(f, "afmetingx").Value = 999);
-            Ui.Click(form, "button3_Click");
+            Ui.Click(form, "opties_button_Click");
             Assert.StartsWith("Opties", cancelled());
             Assert.Equal(0, Settings.Default.afmetingx);
 
@@ -210,7 +210,7 @@ namespace ProjectTests
                 Ui.Get<NumericUpDown>(f, "ofps").Value = 15;
                 Ui.Get<Button>(f, "okbutton").PerformClick();
             });
-            Ui.Click(form, "button3_Click");
+            Ui.Click(form, "opties_button_Click");
             Ui.Call(form, "convertTab_MouseMove", null, null);
             Assert.True(Control<Label>("label10").Visible);
 
