@@ -867,9 +867,7 @@ namespace X_REG
         
         public bool canClose()
         {
-            return ((this.unCreatedQ.Count == 0) 
-                        && ((this.unCreatedQ.Count == 0) 
-                            && (this.unCreatedQ.Count == 0)));
+            return (this.unCreatedQ.Count == 0);
         }
         
         public void ProcessSql(string connectionString, string insertSQL)
@@ -968,17 +966,17 @@ namespace X_REG
         
         private void RemoveAllXRegTabs()
         {
-            bool isFreakingTabPage = true;
+            bool hasTabPage = true;
             int tabCount = this.tcXRegs.TabPages.Count;
             int currentIdx = (tabCount - 1);
-            isFreakingTabPage = (currentIdx > -1);
-            while (isFreakingTabPage)
+            hasTabPage = (currentIdx > -1);
+            while (hasTabPage)
             {
                 TabPage removedPage = this.tcXRegs.TabPages[currentIdx];
                 this.tcXRegs.TabPages.RemoveAt(currentIdx);
                 removedPage.Dispose();
                 currentIdx = (currentIdx - 1);
-                isFreakingTabPage = (currentIdx > -1);
+                hasTabPage = (currentIdx > -1);
             }
             this.xregs.Clear();
         }

@@ -52,11 +52,10 @@ namespace X_REG
                 this.tcXRegs.SelectTab(i);
                 AppendLog("Process '" + x.getName() + "..");
                 x.process();
-                string a = x.getName();
                 // Plain text replacement, not regex: every occurrence of the braced name in the
                 // template is swapped for this expression's output. Order matters; an earlier
                 // output containing a later name such as "{b}" gets that text replaced too.
-                strGloOutput = strGloOutput.Replace(a, x.getOutput());
+                strGloOutput = strGloOutput.Replace(x.getName(), x.getOutput());
                 AppendLog("Process  " + x.getName() + " finished.");
             }
             this.txtGloOutput.Text = strGloOutput;
@@ -213,8 +212,7 @@ namespace X_REG
         /// </summary>
         public static byte[] StrToByteArray(string str)
         {
-            System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
-            return encoding.GetBytes(str);
+            return System.Text.Encoding.UTF8.GetBytes(str);
         }
 
         public static string ByteArrayToStr(byte[] dBytes)
@@ -254,7 +252,7 @@ namespace X_REG
                 // The "0" argument and the current project id are written for every new
                 // expression; input text is stored as UTF-8 bytes.
                 tblRegexTableAdapter.Insert(one.getName(), one.getExpression(), "0", 
-                    one.getTemplate(), int.Parse(getIdReformator().ToString()), 
+                    one.getTemplate(), getIdReformator(), 
                     one.getSrcType(), one.getUrl(), 
                     StrToByteArray(one.getInputText()));
             }
@@ -502,8 +500,7 @@ namespace X_REG
             // combo is refilled and retitled.
             isChanging = true;
 
-            bool isTrue = AddReformator(this.txtNewReformatorName.Text);
-            if (isTrue)
+            if (AddReformator(this.txtNewReformatorName.Text))
             {
                 // update the value of current working ID.
                 projectId = GetReformatorIdByName(this.txtNewReformatorName.Text);
@@ -616,7 +613,7 @@ namespace X_REG
 
         private void txtNewReformatorName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 btnAddNewReformator.PerformClick();
                 this.txtNewReformatorName.Focus();
@@ -625,7 +622,7 @@ namespace X_REG
 
         private void txtNewRegex_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 this.btnAddNewRegex.PerformClick();
                 this.txtNewRegex.Focus();
