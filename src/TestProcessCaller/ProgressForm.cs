@@ -2990,7 +2990,6 @@ namespace TestProcessCaller
                 plainuri.ReadOnly = false;
                 button2.Visible = false;
                 stap1_button.Visible = true;
-                stap1_button.Visible = true;
                 stap1_tick.Visible = false;
                 label13.Visible = false;
                 stap1_cross.Visible = false;
@@ -3528,14 +3527,12 @@ namespace TestProcessCaller
             labelQueStatus.Visible = false;
             labelQueMislukt.Visible = false;
             que_stap3_beschrijving.Visible = false;
-            labelQueMislukt.Visible = false;
             lijstNaQue.Visible = false;
             quAnnuleer.Visible = false;
             queStart.Visible = false;
             labelAantaldownloads.Visible = false;
             que_stap1_cross.Visible = true;
             que_stap1_tick.Visible = false;
-            que_stap2.Visible = false;
             que_stap2.Visible = false;
             que_stap2_tick.Visible = false;
             que_stap3.Visible = false;
@@ -3756,7 +3753,6 @@ namespace TestProcessCaller
             downloadid = 0;
             que_actief = true;
             downloadmislukt = true;
-            downloadid = 0;
             argument2 = "";
 
             for (; downloadid < (aantalitems); downloadid++)
