@@ -966,17 +966,14 @@ namespace X_REG
         
         private void RemoveAllXRegTabs()
         {
-            bool hasTabPage = true;
             int tabCount = this.tcXRegs.TabPages.Count;
             int currentIdx = (tabCount - 1);
-            hasTabPage = (currentIdx > -1);
-            while (hasTabPage)
+            while (currentIdx > -1)
             {
                 TabPage removedPage = this.tcXRegs.TabPages[currentIdx];
                 this.tcXRegs.TabPages.RemoveAt(currentIdx);
                 removedPage.Dispose();
                 currentIdx = (currentIdx - 1);
-                hasTabPage = (currentIdx > -1);
             }
             this.xregs.Clear();
         }
